@@ -83,9 +83,7 @@ namespace CyroBex
                     case "0804": // Simplified Chinese
                     case "0C04": // Simplified Chinese
                     case "1004": // Simplified Chinese
-                    // This label has a trailing space, so it never matches the WMI value "0404".
-                    // Traditional Chinese falls through to the default.
-                    case "0404 ": // Traditional Chinese
+                    case "0404": // Traditional Chinese
                         shortSymbol = "zh";
                         break;
 
