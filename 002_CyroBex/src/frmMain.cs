@@ -325,7 +325,7 @@ namespace CyroBex
 
         private void btnImgProcessSoft_Click(object sender, EventArgs e)
         {
-
+            Inst_ImgProcessSoft();
         }
 
         private void btnHasp_Click(object sender, EventArgs e)
