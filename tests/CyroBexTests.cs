@@ -47,6 +47,7 @@ public class CyroBexTests
 
     [Theory]
     [InlineData("ja-JP", "インストールが終了しました。")]
+    [InlineData("zh-CN", "Installation completed.")]
     [InlineData("en-US", "Installation completed.")]
     public void StartTakesTheLanguageFromTheOsLocale(string culture, string expected)
     {
