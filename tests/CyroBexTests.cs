@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -174,6 +176,33 @@ public class CyroBexTests
             }
             Assert.Equal(product == null ? new string[0] : new[] { product }, UninstallDisplayNames());
             Assert.Equal(mark == null ? new string[0] : new[] { mark }, CheckedMarks(form));
+        }
+    }
+
+    [Theory]
+    [InlineData("btnCamAdmin", "installing_camadmin", @"EM/setup.exe")]
+    [InlineData("btnImgProcessSoft", "installing_imgprocesssoft", @"EI/setup.exe")]
+    [InlineData("btnPCSettings", "installing_pcsettings", @"_InstFiles/EM_PCSettings")]
+    public void AStepWhoseProgramCannotStartIsReported(string button, string confirmation, string program)
+    {
+        SetUninstallEntries();
+        string path = Path.Combine(Application.StartupPath, "Installers", program);
+        File.Move(path, path + ".away");
+        try
+        {
+            using (frmMain form = ShowMain())
+            {
+                Find<RadioButton>(form, "rdo_each").PerformClick();
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    Find<Button>(form, button).PerformClick();
+                    Assert.Equal(new[] { Localization.GetMessage(confirmation), new Win32Exception(2).Message }, boxes.Texts);
+                }
+            }
+        }
+        finally
+        {
+            File.Move(path + ".away", path);
         }
     }
 }

@@ -72,15 +72,17 @@ namespace CyroBex
             }
         }
         /// <summary>
-        /// Returns false only when the user cancels. A true result means the installer was started
-        /// and exited, not that it succeeded.
+        /// Returns false when the user cancels or the installer cannot be started, which is shown.
+        /// A true result means the installer was started and exited, not that it succeeded.
         /// </summary>
         private bool Inst_CamAdmin()
         {
             DialogResult res = MessageBox.Show(Localization.GetMessage("installing_camadmin"), "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (res == DialogResult.OK)
             {
-                Process p = Process.Start(path_EM);
+                Process p;
+                try { p = Process.Start(path_EM); }
+                catch (System.ComponentModel.Win32Exception ex) { MessageBox.Show(ex.Message); return false; }
                 // Blocks the UI thread until setup.exe exits, so the installed list is re-read
                 // only after the install has finished.
                 p.WaitForExit();
@@ -97,7 +99,9 @@ namespace CyroBex
             DialogResult res = MessageBox.Show(Localization.GetMessage("installing_imgprocesssoft"), "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (res == DialogResult.OK)
             {
-                Process p = Process.Start(path_EI);
+                Process p;
+                try { p = Process.Start(path_EI); }
+                catch (System.ComponentModel.Win32Exception ex) { MessageBox.Show(ex.Message); return false; }
                 p.WaitForExit();
 
                 refreshDoneList();
@@ -119,10 +123,11 @@ namespace CyroBex
                 p.StartInfo.FileName = path_instfiles + "\\" + fname_pcsettings;
                 // The RunAs verb needs UseShellExecute set to true. It raises the UAC prompt
                 // because the power settings need administrator rights. If the user refuses, Start
-                // throws, and nothing here catches it.
+                // throws, and the message is shown.
                 p.StartInfo.Verb = "RunAs";
                 p.StartInfo.UseShellExecute = true;
-                p.Start();
+                try { p.Start(); }
+                catch (System.ComponentModel.Win32Exception ex) { MessageBox.Show(ex.Message); return false; }
                 p.WaitForExit();
 
                 // Shown once the elevated process exits, whatever exit code it returned.
