@@ -23,11 +23,10 @@ namespace EI_InspSettings
                 System.Xml.Serialization.XmlSerializer sl = new System.Xml.Serialization.XmlSerializer(typeof(KensaParFile));
                 // FileMode.Create truncates an existing file, so a failure part way through
                 // serialization can leave the previous parameter file cut short or empty.
-                System.IO.FileStream fs = new System.IO.FileStream(fname, System.IO.FileMode.Create);
-                sl.Serialize(fs, kpf);
-                // The stream is closed only on the success path; if Serialize throws, the handle
-                // is not closed here.
-                fs.Close();
+                using (System.IO.FileStream fs = new System.IO.FileStream(fname, System.IO.FileMode.Create))
+                {
+                    sl.Serialize(fs, kpf);
+                }
 
                 return 0;
             }
