@@ -57,11 +57,14 @@ namespace CyroBex
 
                 // Takes the OS locale from WMI as a four-digit hex string. If there are several
                 // instances, the last one wins, and "0409" is used when there are none.
-                ManagementClass mc = new ManagementClass("Win32_OperatingSystem");
-                ManagementObjectCollection moc = mc.GetInstances();
-                foreach (ManagementObject mo in moc)
+                using (ManagementClass mc = new ManagementClass("Win32_OperatingSystem"))
+                using (ManagementObjectCollection moc = mc.GetInstances())
                 {
-                    osLocale = mo["Locale"].ToString();
+                    foreach (ManagementObject mo in moc)
+                    {
+                        osLocale = mo["Locale"].ToString();
+                        mo.Dispose();
+                    }
                 }
 
 

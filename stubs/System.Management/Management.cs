@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string className;
 
@@ -27,9 +27,14 @@ namespace System.Management
             }
             return new ManagementObjectCollection(instances);
         }
+
+        // The stand-in holds nothing to release; on Windows, Dispose releases the WMI objects.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -42,15 +47,23 @@ namespace System.Management
         {
             return items.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         internal readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
         public object this[string propertyName]
         {
             get { return properties[propertyName]; }
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
