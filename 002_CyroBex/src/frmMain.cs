@@ -237,6 +237,7 @@ namespace CyroBex
                         continue;
                     }
                     var dispName = sk.GetValue("DisplayName");
+                    sk.Close();
                     if (dispName == null)
                     {
                         continue;
@@ -244,6 +245,7 @@ namespace CyroBex
                     var val = dispName.ToString();
                     list.Add(val);
                 }
+                regKey.Close();
                 return list.ToArray();
             }
             catch (Exception ex)
@@ -377,11 +379,11 @@ namespace CyroBex
                         }
 
                         list.Add(l.ToArray());
+                        sk.Close();
                     }
                 }
+                regKey.Close();
             }
-            // This line runs outside the null check above.
-            regKey.Close(); 
             return list.ToArray();
 
         }
