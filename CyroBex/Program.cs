@@ -20,17 +20,16 @@ namespace CyroBex
             // This is a named system-wide mutex. A second copy of the program fails to take it and
             // exits after a message.
             Mutex m = new System.Threading.Mutex(false, ApplicationID);
-            bool WaitingMutex = false;
+            bool ownsMutex = false;
             try
             {
                 try
                 {
                     // A timeout of zero tests ownership without blocking.
-                    Boolean bMutex = m.WaitOne(0, false);
-                    if (bMutex == true)
+                    if (m.WaitOne(0, false))
                     {
                         // 多重起動されていない（初回起動時）の場合
-                        WaitingMutex = true;
+                        ownsMutex = true;
                     }
                     else
                     {
@@ -42,7 +41,7 @@ namespace CyroBex
                 catch (System.Threading.AbandonedMutexException)
                 {
                     //別のスレッドがMutexを開放しないで終了したときの例外を扱います。
-                    WaitingMutex = true;
+                    ownsMutex = true;
                 }
                 //================================================================================
 
@@ -122,7 +121,7 @@ namespace CyroBex
             {
                 // Only the owner may call ReleaseMutex, so it is called only when the mutex was
                 // acquired. Close always runs.
-                if( WaitingMutex )
+                if( ownsMutex )
                 {
                     m.ReleaseMutex();
                 }
