@@ -173,11 +173,9 @@ namespace CyroBex
         /// </summary>
         private void refreshDoneList(CheckMode mode = CheckMode.check)
         {
-            string[] data;
-            data = GetUninstallList();
+            string[] data = GetUninstallList();
 
-            string[] data64;
-            data64 = GetUninstallList64();
+            string[] data64 = GetUninstallList64();
 
             chkCamAdmin.Checked = false;
             chkImgProcessSoft.Checked = false;
@@ -242,8 +240,7 @@ namespace CyroBex
                     {
                         continue;
                     }
-                    var val = dispName.ToString();
-                    list.Add(val);
+                    list.Add(dispName.ToString());
                 }
                 regKey.Close();
                 return list.ToArray();
