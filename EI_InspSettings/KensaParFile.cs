@@ -76,7 +76,7 @@ namespace EI_InspSettings
         /// </summary>
         public int SaveParams(string fname, KensaPar[] ini)
         {
-            KensaParFile kp = new EI_InspSettings.KensaParFile();
+            KensaParFile kp = new KensaParFile();
             // Only the array of references is new; each KensaPar is shared with the caller, not
             // copied.
             kp.arrKPar = new KensaPar[ini.Length];
@@ -87,8 +87,7 @@ namespace EI_InspSettings
 
             // The return value passes straight through: 0 on success, -1 after the error message
             // has been shown.
-            int ret = SaveInit(fname, kp);
-            return ret;
+            return SaveInit(fname, kp);
         }
         /// <summary>
         /// KensaPar[] 読込処理
@@ -96,7 +95,7 @@ namespace EI_InspSettings
         public KensaPar[] LoadParams(string fname)
         {
             int i = 0;
-            KensaParFile kp = new EI_InspSettings.KensaParFile();
+            KensaParFile kp = new KensaParFile();
             // Null means the load failed and the operator has already seen the message; callers
             // test for null rather than an empty array.
             if (OpenInit(fname, ref kp) != 0)
@@ -536,20 +535,20 @@ namespace EI_InspSettings
             pr_rdoT_e2 = false;
             pr_rdoT_perc = false;
             pr_rdoT_fixedcount = false;
-            pr_txtT_perc = (float)50;
+            pr_txtT_perc = 50;
             pr_txtT_fixedcount = 127;
             pr_rdoP_peak = false;
             pr_rdoP_frame = true;
             pr_rdoP_gravity = false;
             pr_rdoP_xysum = false;
-            pr_txtL_widthxL = (float)1;
-            pr_txtL_widthxU = (float)10;
-            pr_txtL_widthyL = (float)1;
-            pr_txtL_widthyU = (float)10;
+            pr_txtL_widthxL = 1;
+            pr_txtL_widthxU = 10;
+            pr_txtL_widthyL = 1;
+            pr_txtL_widthyU = 10;
             pr_txtL_peakcntL = 1;
             pr_txtL_peakcntU = 10;
-            pr_txtL_areaL = (float)1;
-            pr_txtL_areaU = (float)10;
+            pr_txtL_areaL = 1;
+            pr_txtL_areaU = 10;
             pr_txtL_cntsumL = 1;
             pr_txtL_cntsumU = 10;
             pr_method = 0;
@@ -558,8 +557,8 @@ namespace EI_InspSettings
             pr_chkBaratsuki = false;
             pr_txtCountL = 0;
             pr_txtCountH = 10;
-            pr_txtPitchL = (float)0;
-            pr_txtPitchH = (float)10;
+            pr_txtPitchL = 0;
+            pr_txtPitchH = 10;
             pr_cboBaratsuki = 2;
             pr_cboKando = 3;
             pr_chkProfDisp = true;
@@ -592,9 +591,9 @@ namespace EI_InspSettings
             cr_txtrot_arb = 45;
             cr_chkincludestring = false;
             cr_txtincludestring = "";
-            // -99999 is the default for exposure, gain and white balance. The code shown gives
-            // this value no further meaning; whatever reads these fields decides what it stands
-            // for.
+            // -99999 is the default for exposure, gain and white balance. Nothing in this library
+            // gives this value a further meaning; whatever reads these fields decides what it
+            // stands for.
             camctrl_exposure = -99999;
             camctrl_gain = -99999;
             camctrl_wb = -99999;
