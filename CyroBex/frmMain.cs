@@ -60,8 +60,8 @@ namespace CyroBex
                 {
                 }
 
-                // The refresh inside PCSettings does not run, so this check still uses the state
-                // from the refresh above.
+                // PCSettings does not re-read the lists, so this check still uses the state from
+                // the refresh above.
                 if (!chkCamAdmin.Checked)
                     Inst_CamAdmin();
 
